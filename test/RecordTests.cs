@@ -15,10 +15,10 @@ public class RecordTests
         using var scope = f.Services.CreateScope();
         var db = scope.ServiceProvider.GetRequiredService<HighFormworkDbContext>();
         db.Records.AddRange(
-            new HighFormworkRecord { ClientId = A, Weight = 1, RecordTime = T0.AddDays(1), AlarmSP = 1 },
-            new HighFormworkRecord { ClientId = A, Weight = 2, RecordTime = T0.AddDays(2) },
             new HighFormworkRecord { ClientId = A, Weight = 3, RecordTime = T0.AddDays(3), AlarmWei = 2 },
-            new HighFormworkRecord { ClientId = Guid.NewGuid(), Weight = 4, RecordTime = T0.AddDays(2), AlarmCJ = 1 });
+            new HighFormworkRecord { ClientId = A, Weight = 1, RecordTime = T0.AddDays(1), AlarmSP = 1 },
+            new HighFormworkRecord { ClientId = Guid.NewGuid(), Weight = 4, RecordTime = T0.AddDays(2), AlarmCJ = 1 },
+            new HighFormworkRecord { ClientId = A, Weight = 2, RecordTime = T0.AddDays(2) });
         db.SaveChanges();
         return f;
     }
