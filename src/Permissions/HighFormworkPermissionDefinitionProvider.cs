@@ -22,10 +22,10 @@ public class HighFormworkPermissionDefinitionProvider : PermissionDefinitionProv
 
         // The returned definition is kept so that Create, Update and Delete can all be attached
         // under it.
-        var userPermission = group.AddPermission(HighFormworkPermissions.HighFormworkClient.Default, L("Permission:HighFormworkClient"));
-        userPermission.AddChild(HighFormworkPermissions.HighFormworkClient.Create, L("Permission:Create"));
-        userPermission.AddChild(HighFormworkPermissions.HighFormworkClient.Update, L("Permission:Update"));
-        userPermission.AddChild(HighFormworkPermissions.HighFormworkClient.Delete, L("Permission:Delete"));
+        var clientPermission = group.AddPermission(HighFormworkPermissions.HighFormworkClient.Default, L("Permission:HighFormworkClient"));
+        clientPermission.AddChild(HighFormworkPermissions.HighFormworkClient.Create, L("Permission:Create"));
+        clientPermission.AddChild(HighFormworkPermissions.HighFormworkClient.Update, L("Permission:Update"));
+        clientPermission.AddChild(HighFormworkPermissions.HighFormworkClient.Delete, L("Permission:Delete"));
     }
 
     /// <summary>
